@@ -44,6 +44,20 @@ namespace GeneXus.Programs {
       dsDefault = context.GetDataStore("Default");
     }
 
+    public static int Main( String[] args )
+    {
+      try
+      {
+        new prcobtenerinfopolizas().execute( (long)(NumberUtil.Val( args[0], ".")), args[1]) ;
+        return 0 ;
+      }
+      catch ( Exception e )
+      {
+        GXUtil.SaveToEventLog( "Upgrades for Test", e);
+        return 1 ;
+      }
+    }
+
     public void release( )
     {
     }

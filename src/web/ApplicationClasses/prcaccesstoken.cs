@@ -1,0 +1,80 @@
+/*
+				   File: prcAccessToken
+			Description: prcAccessToken
+			   Version: 1.0.0.7
+		   Program type: Callable routine
+	  Main DBMS (RDBMS): SQLServer
+*/
+using GeneXus.Application;
+using GeneXus.Http.Client;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using System;
+namespace GeneXus.Programs {
+public class prcaccesstoken : GXProcedure
+{
+   public prcaccesstoken( IGxContext context )
+   {
+      this.context = context;
+      IsMain = false;
+   }
+
+   public void execute( String aP0_Username ,
+                        String aP1_Password ,
+                        out SdtAccessTokenSDT aP2_AccessTokenSDT )
+   {
+      this.AV8Username = aP0_Username;
+      this.AV9Password = aP1_Password;
+      this.AV10AccessTokenSDT = new SdtAccessTokenSDT(context);
+      initialize();
+      executePrivate();
+      aP2_AccessTokenSDT=this.AV10AccessTokenSDT;
+   }
+
+   void executePrivate( )
+   {
+      GXt_SdtSDTInfoWS1 = AV11SDTInfoWS;
+      new prcobtenerinfows(context ).execute(  "ws_accesstoken", out  GXt_SdtSDTInfoWS1) ;
+      AV11SDTInfoWS = GXt_SdtSDTInfoWS1;
+      AV12httpclient.Host = AV11SDTInfoWS.gxTpr_Host;
+      AV12httpclient.Port = (int)(AV11SDTInfoWS.gxTpr_Port);
+      AV12httpclient.Timeout = (int)(AV11SDTInfoWS.gxTpr_Timeout);
+      AV12httpclient.BaseURL = AV11SDTInfoWS.gxTpr_Baseurl;
+      AV12httpclient.Secure = (int)(AV11SDTInfoWS.gxTpr_Secure);
+      AV13Body = StringUtil.Format( "{\"username\": \"%1\", \"password\": \"%2\"}", AV8Username, AV9Password, "", "", "", "", "", "", "");
+      AV12httpclient.AddHeader("Content-Type", "application/json");
+      AV12httpclient.AddString(AV13Body);
+      AV12httpclient.Execute("POST",(string)(AV11SDTInfoWS.gxTpr_Ws));
+      AV10AccessTokenSDT.FromJSonString(AV12httpclient.ToString(), null);
+      cleanup();
+   }
+
+   public override void cleanup( )
+   {
+      CloseOpenCursors();
+      exitApplication();
+   }
+
+   protected void CloseOpenCursors( )
+   {
+   }
+
+   public override void initialize( )
+   {
+      AV11SDTInfoWS = new SdtSDTInfoWS(context);
+      GXt_SdtSDTInfoWS1 = new SdtSDTInfoWS(context);
+      AV12httpclient = new GxHttpClient( context);
+      AV13Body = "";
+      context.Gx_err = 0;
+   }
+
+   private String AV8Username ;
+   private String AV9Password ;
+   private String AV13Body ;
+   private GxHttpClient AV12httpclient ;
+   private SdtAccessTokenSDT AV10AccessTokenSDT ;
+   private SdtSDTInfoWS AV11SDTInfoWS ;
+   private SdtSDTInfoWS GXt_SdtSDTInfoWS1 ;
+}
+
+}
