@@ -27,7 +27,7 @@ namespace PortalCorredores.Tests
 
         protected static void Exec(string store, string sql)
         {
-            using SqliteConnection connection = new SqliteConnection(Environment.GetEnvironmentVariable("GX_CONNECTION_" + store));
+            using SqliteConnection connection = new SqliteConnection(Environment.GetEnvironmentVariable("GX_CONNECTION_" + store) + ";Pooling=False");
             connection.Open();
             using SqliteCommand command = connection.CreateCommand();
             command.CommandText = sql;
@@ -36,7 +36,7 @@ namespace PortalCorredores.Tests
 
         protected static List<object[]> Rows(string sql)
         {
-            using SqliteConnection connection = new SqliteConnection(Environment.GetEnvironmentVariable("GX_CONNECTION_DEFAULT"));
+            using SqliteConnection connection = new SqliteConnection(Environment.GetEnvironmentVariable("GX_CONNECTION_DEFAULT") + ";Pooling=False");
             connection.Open();
             using SqliteCommand command = connection.CreateCommand();
             command.CommandText = sql;
