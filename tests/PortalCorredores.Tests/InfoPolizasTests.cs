@@ -24,10 +24,10 @@ namespace PortalCorredores.Tests
             return port;
         }
 
-        private static int StartService()
+        private static int StartService(params string[] pair)
         {
             int port = FreePort();
-            new Thread(() => WsInfoPolizas.Program.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
+            new Thread(() => WsInfoPolizas.Program.Main(new[] { port.ToString() }.Concat(pair).ToArray())) { IsBackground = true }.Start();
             for (int wait = 0; wait < 100; wait++)
             {
                 try
@@ -99,6 +99,17 @@ namespace PortalCorredores.Tests
 
             Assert.Empty(Broker(1001));
             Assert.Contains("prcObtenerInfoPolizas: access_token: (empty)", File.ReadAllText("logtxt.log"));
+        }
+
+        [Fact]
+        public void Main_SendsCredentialsWithQuotesAndBackslashesAsTheyAre()
+        {
+            Exec("DEFAULT", "UPDATE PCParametro SET PCParametroValor = '" + StartService("portal", "por\"tal\\2026") + "' WHERE PCParametroAtributo = 'Port'");
+            Exec("DEFAULT", "UPDATE PCParametro SET PCParametroValor = 'por\"tal\\2026' WHERE PCParametroTipo = 'ws_carga_infopolizas' AND PCParametroAtributo = 'Password'");
+
+            Assert.Equal(0, prcobtenerinfopolizas.Main(new[] { "1001", "Cartera" }));
+
+            Assert.Equal(4, Broker(1001).Count);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ public class prcaccesstoken : GXProcedure
       AV12httpclient.Timeout = (int)(AV11SDTInfoWS.gxTpr_Timeout);
       AV12httpclient.BaseURL = AV11SDTInfoWS.gxTpr_Baseurl;
       AV12httpclient.Secure = (int)(AV11SDTInfoWS.gxTpr_Secure);
-      AV13Body = StringUtil.Format( "{\"username\": \"%1\", \"password\": \"%2\"}", AV8Username, AV9Password, "", "", "", "", "", "", "");
+      AV13Body = StringUtil.Format( "{\"username\": \"%1\", \"password\": \"%2\"}", System.Text.Json.JsonEncodedText.Encode( AV8Username).ToString(), System.Text.Json.JsonEncodedText.Encode( AV9Password).ToString(), "", "", "", "", "", "", "");
       AV12httpclient.AddHeader("Content-Type", "application/json");
       AV12httpclient.AddString(AV13Body);
       AV12httpclient.Execute("POST",(string)(AV11SDTInfoWS.gxTpr_Ws));
