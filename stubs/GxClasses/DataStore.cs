@@ -84,7 +84,7 @@ namespace GeneXus.Data {
             string key = (string)setting.Key;
             if ( key.StartsWith( "GX_CONNECTION_" ) )
             {
-               ((GxContext)context).DataStores[key.Substring( 14 )] = new GxDataStore( (string)setting.Value );
+               ((GxContext)context).DataStores[key.Substring( "GX_CONNECTION_".Length )] = new GxDataStore( (string)setting.Value );
             }
          }
       }

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PortalCorredores.Tests
 {
-    // J1 through prcobtenerinfopolizas's Main, against the stand-in of the insurer's services (stubs/WsInfoPolizas).
+    // The refresh of a broker's payment plans through prcobtenerinfopolizas's Main, against the stand-in of the insurer's services (stubs/WsInfoPolizas).
     public class InfoPolizasTests : Stores
     {
         private static readonly int ServicePort = StartService();
