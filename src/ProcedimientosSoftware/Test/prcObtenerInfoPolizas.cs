@@ -98,7 +98,7 @@ namespace GeneXus.Programs {
 
   void executePrivate( )
   {
-    AV20ConsultaFechaHora = (DateTime)(DateTime.MinValue);
+    AV20ConsultaFechaHora = DateTime.MinValue;
     /* Using cursor P00192 */
     pr_default.execute(0, new Object[] {AV10CorredorId, AV18TipoPresentacion});
     while ( (pr_default.getStatus(0) != 101) )
@@ -115,10 +115,10 @@ namespace GeneXus.Programs {
     }
     pr_default.close(0);
     AV25hoy = DateTimeUtil.NowMS( context);
-    new logtxt(context ).execute(  AV37Pgmname, "&CorredorId: " + context.localUtil.Format( (decimal)(AV10CorredorId), "ZZZZZZZZZ9"));
+    new logtxt(context ).execute(  AV37Pgmname, "&CorredorId: " + context.localUtil.Format( AV10CorredorId, "ZZZZZZZZZ9"));
     new logtxt(context ).execute(  AV37Pgmname, "&ConsultaFechaHora: " + context.localUtil.Format( AV20ConsultaFechaHora, "99/99/9999 99:99:99.999"));
     new logtxt(context ).execute(  AV37Pgmname, "&hoy: " + context.localUtil.Format( AV25hoy, "99/99/9999 99:99:99.999"));
-    AV21diferencia = (decimal)(DateTimeUtil.TDiffMs( AV25hoy, AV20ConsultaFechaHora));
+    AV21diferencia = DateTimeUtil.TDiffMs( AV25hoy, AV20ConsultaFechaHora);
     new logtxt(context ).execute(  AV37Pgmname, "&diferencia: " + context.localUtil.Format( AV21diferencia, "ZZZZZ9.999"));
     AV38GXLvl18 = 0;
     /* Using cursor P00193 */
@@ -148,22 +148,22 @@ namespace GeneXus.Programs {
       new prcobtenerinfows(context ).execute(  "ws_carga_infopolizas", out  GXt_SdtSDTInfoWS1) ;
       AV26SDTInfoWS = GXt_SdtSDTInfoWS1;
       AV8httpclient.Host = AV26SDTInfoWS.gxTpr_Host;
-      AV8httpclient.Port = (int)(AV26SDTInfoWS.gxTpr_Port);
-      AV8httpclient.Timeout = (int)(AV26SDTInfoWS.gxTpr_Timeout);
+      AV8httpclient.Port = AV26SDTInfoWS.gxTpr_Port;
+      AV8httpclient.Timeout = AV26SDTInfoWS.gxTpr_Timeout;
       AV8httpclient.BaseURL = AV26SDTInfoWS.gxTpr_Baseurl;
-      AV8httpclient.Secure = (int)(AV26SDTInfoWS.gxTpr_Secure);
+      AV8httpclient.Secure = AV26SDTInfoWS.gxTpr_Secure;
       GXt_SdtAccessTokenSDT2 = AV9AccessTokenSDT;
       new prcaccesstoken(context ).execute(  AV26SDTInfoWS.gxTpr_Username,  AV26SDTInfoWS.gxTpr_Password, out  GXt_SdtAccessTokenSDT2) ;
       AV9AccessTokenSDT = GXt_SdtAccessTokenSDT2;
       new logtxt(context ).execute(  AV37Pgmname, "access_token: " + (String.IsNullOrEmpty(AV9AccessTokenSDT.gxTpr_Access_token) ? "(empty)" : "****"));
-      AV39Body = StringUtil.Format( "{ \"CorredorId\" : %1 , \"token\" : \"%2\"}", StringUtil.LTrimStr( (decimal)(AV10CorredorId), 10, 0), AV9AccessTokenSDT.gxTpr_Access_token, "", "", "", "", "", "", "");
+      AV39Body = StringUtil.Format( "{ \"CorredorId\" : %1 , \"token\" : \"%2\"}", StringUtil.LTrimStr( AV10CorredorId, 10, 0), AV9AccessTokenSDT.gxTpr_Access_token, "", "", "", "", "", "", "");
       AV8httpclient.AddHeader("Content-Type", "application/json");
       AV8httpclient.AddString(AV39Body);
-      AV8httpclient.Execute("POST",(string)(AV26SDTInfoWS.gxTpr_Ws));
+      AV8httpclient.Execute("POST",AV26SDTInfoWS.gxTpr_Ws);
       AV32SDTOutDetallePlanPagos.FromJSonString(AV8httpclient.ToString(), null);
       AV16SDTDetallePlanPagos = AV32SDTOutDetallePlanPagos.gxTpr_Sdtdetalleplanpagos;
       new logtxt(context ).execute(  AV37Pgmname, "&httpclient: " + AV8httpclient.ToString());
-      new logtxt(context ).execute(  AV37Pgmname, (string)(AV8httpclient.ErrDescription));
+      new logtxt(context ).execute(  AV37Pgmname, AV8httpclient.ErrDescription);
       new prcagregardatossession(context ).execute(  AV10CorredorId,  AV18TipoPresentacion,  AV16SDTDetallePlanPagos) ;
     }
     cleanup();
@@ -185,7 +185,7 @@ namespace GeneXus.Programs {
 
   public override void initialize( )
   {
-    AV20ConsultaFechaHora = (DateTime)(DateTime.MinValue);
+    AV20ConsultaFechaHora = DateTime.MinValue;
     scmdbuf = "";
     P00192_A4CorredorId = new long[1] ;
     P00192_n4CorredorId = new bool[] {false} ;
@@ -195,8 +195,8 @@ namespace GeneXus.Programs {
     P00192_n22ConsultaFechaHora = new bool[] {false} ;
     P00192_A23PCPlanPagoID = new long[1] ;
     A21TipoPresentacion = "";
-    A22ConsultaFechaHora = (DateTime)(DateTime.MinValue);
-    AV25hoy = (DateTime)(DateTime.MinValue);
+    A22ConsultaFechaHora = DateTime.MinValue;
+    AV25hoy = DateTime.MinValue;
     AV37Pgmname = "";
     P00193_A34PCParametroAtributo = new string[] {""} ;
     P00193_n34PCParametroAtributo = new bool[] {false} ;

@@ -84,7 +84,7 @@ namespace GeneXus.Programs {
 			AV22GXV1 = 1;
 			while ( AV22GXV1 <= AV8SDTDetallePlanPagos.Count )
 			{
-				AV9SDTDetallePlanPagosItem = ((SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem)AV8SDTDetallePlanPagos.Item(AV22GXV1));
+				AV9SDTDetallePlanPagosItem = AV8SDTDetallePlanPagos.Item(AV22GXV1);
 				GXt_dtime2 = DateTimeUtil.ResetTime( AV14Date ) ;
 				new prcgetfechahora(context ).execute( out  GXt_dtime2) ;
 				AV14Date = DateTimeUtil.ResetTime( GXt_dtime2 ) ;
@@ -165,7 +165,7 @@ namespace GeneXus.Programs {
 				n128TesoreriaPagoFolioComprobante = false;
 				A156FacturaFolioTributario = AV9SDTDetallePlanPagosItem.gxTpr_Facturafoliotributario;
 				n156FacturaFolioTributario = false;
-				A79CuotasVSTotalCuotas = StringUtil.Format( "%1/%2", StringUtil.LTrimStr( (decimal)(A10PlanPagoCuotas), 4, 0), StringUtil.LTrimStr( (decimal)(A78PlanPagoCantidadCuotas), 4, 0), "", "", "", "", "", "", "");
+				A79CuotasVSTotalCuotas = StringUtil.Format( "%1/%2", StringUtil.LTrimStr( A10PlanPagoCuotas, 4, 0), StringUtil.LTrimStr( A78PlanPagoCantidadCuotas, 4, 0), "", "", "", "", "", "", "");
 				n79CuotasVSTotalCuotas = false;
 				A18VigenciaPoliza = StringUtil.Format( "%1 - %2", context.localUtil.Format( A16PolizaVigenciaDesde, "99/99/9999"), context.localUtil.Format( A17PolizaVigenciaHasta, "99/99/9999"), "", "", "", "", "", "", "");
 				n18VigenciaPoliza = false;
@@ -189,14 +189,14 @@ namespace GeneXus.Programs {
 				if ( (pr_default.getStatus(0) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
 					context.Gx_err = 0;
 					Gx_emsg = "";
 				}
-				AV22GXV1 = (int)(AV22GXV1+1);
+				AV22GXV1 = AV22GXV1+1;
 			}
 			context.CommitDataStores("prcagregardatossession",pr_default);
 			cleanup();
@@ -209,13 +209,13 @@ namespace GeneXus.Programs {
 			AV23GXV2 = 1;
 			while ( AV23GXV2 <= AV16SDTTipoCambio.Count )
 			{
-				AV17item = ((SdtSDTTipoCambio_SDTTipoCambioItem)AV16SDTTipoCambio.Item(AV23GXV2));
+				AV17item = AV16SDTTipoCambio.Item(AV23GXV2);
 				if ( ( StringUtil.StrCmp(AV17item.gxTpr_Tipocambiodiario_monedacodigo, AV9SDTDetallePlanPagosItem.gxTpr_Monedaplanpagocodigo) == 0 ) && ( AV17item.gxTpr_Tipocambiodiario_tipocambiodiariofecha == AV18Fecha ) )
 				{
 					AV19TipoCambioDiario_TipoCambioDiarioValor = AV17item.gxTpr_Tipocambiodiario_tipocambiodiariovalor;
-					if (true) break;
+					break;
 				}
-				AV23GXV2 = (int)(AV23GXV2+1);
+				AV23GXV2 = AV23GXV2+1;
 			}
 		}
 
@@ -238,9 +238,9 @@ namespace GeneXus.Programs {
 			AV16SDTTipoCambio = new GXBaseCollection<SdtSDTTipoCambio_SDTTipoCambioItem>( context, "SDTTipoCambioItem", "PortalCorredores");
 			GXt_objcol_SdtSDTTipoCambio_SDTTipoCambioItem1 = new GXBaseCollection<SdtSDTTipoCambio_SDTTipoCambioItem>( context, "SDTTipoCambioItem", "PortalCorredores");
 			AV9SDTDetallePlanPagosItem = new SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem(context);
-			AV14Date = (DateTime)(DateTime.MinValue);
-			AV15DateTime = (DateTime)(DateTime.MinValue);
-			GXt_dtime2 = (DateTime)(DateTime.MinValue);
+			AV14Date = DateTime.MinValue;
+			AV15DateTime = DateTime.MinValue;
+			GXt_dtime2 = DateTime.MinValue;
 			A5SesionId = "";
 			AV11WebSession = context.GetSession();
 			A21TipoPresentacion = "";
@@ -263,7 +263,7 @@ namespace GeneXus.Programs {
 			A18VigenciaPoliza = "";
 			A160EstadoComprobantePago = "";
 			A167FechaPago = DateTime.MinValue;
-			A22ConsultaFechaHora = (DateTime)(DateTime.MinValue);
+			A22ConsultaFechaHora = DateTime.MinValue;
 			A274DocumentoTributarioCodigo = "";
 			P001I2_A23PCPlanPagoID = new long[1] ;
 			Gx_emsg = "";

@@ -37,14 +37,14 @@ public class prcaccesstoken : GXProcedure
       new prcobtenerinfows(context ).execute(  "ws_accesstoken", out  GXt_SdtSDTInfoWS1) ;
       AV11SDTInfoWS = GXt_SdtSDTInfoWS1;
       AV12httpclient.Host = AV11SDTInfoWS.gxTpr_Host;
-      AV12httpclient.Port = (int)(AV11SDTInfoWS.gxTpr_Port);
-      AV12httpclient.Timeout = (int)(AV11SDTInfoWS.gxTpr_Timeout);
+      AV12httpclient.Port = AV11SDTInfoWS.gxTpr_Port;
+      AV12httpclient.Timeout = AV11SDTInfoWS.gxTpr_Timeout;
       AV12httpclient.BaseURL = AV11SDTInfoWS.gxTpr_Baseurl;
-      AV12httpclient.Secure = (int)(AV11SDTInfoWS.gxTpr_Secure);
+      AV12httpclient.Secure = AV11SDTInfoWS.gxTpr_Secure;
       AV13Body = StringUtil.Format( "{\"username\": \"%1\", \"password\": \"%2\"}", System.Text.Json.JsonEncodedText.Encode( AV8Username).ToString(), System.Text.Json.JsonEncodedText.Encode( AV9Password).ToString(), "", "", "", "", "", "", "");
       AV12httpclient.AddHeader("Content-Type", "application/json");
       AV12httpclient.AddString(AV13Body);
-      AV12httpclient.Execute("POST",(string)(AV11SDTInfoWS.gxTpr_Ws));
+      AV12httpclient.Execute("POST",AV11SDTInfoWS.gxTpr_Ws);
       AV10AccessTokenSDT.FromJSonString(AV12httpclient.ToString(), null);
       cleanup();
    }

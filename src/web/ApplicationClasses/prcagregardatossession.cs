@@ -74,7 +74,6 @@ public class prcagregardatossession__default : GeneXus.Data.NTier.DataStoreHelpe
                             IFieldGetter rslt ,
                             Object[] buf )
     {
-       int currentPage = cursor;
        switch ( cursor )
        {
              case 0 :
@@ -87,7 +86,6 @@ public class prcagregardatossession__default : GeneXus.Data.NTier.DataStoreHelpe
                                IFieldSetter stmt ,
                                Object[] parms )
     {
-       int currentPage = cursor;
        switch ( cursor )
        {
              case 0 :

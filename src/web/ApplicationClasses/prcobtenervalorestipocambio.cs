@@ -176,7 +176,6 @@ public class prcobtenervalorestipocambio__sc3 : GeneXus.Data.NTier.DataStoreHelp
                            IFieldGetter rslt ,
                            Object[] buf )
    {
-      int currentPage = cursor;
       switch ( cursor )
       {
             case 0 :
@@ -191,7 +190,6 @@ public class prcobtenervalorestipocambio__sc3 : GeneXus.Data.NTier.DataStoreHelp
                               IFieldSetter stmt ,
                               Object[] parms )
    {
-      int currentPage = cursor;
       switch ( cursor )
       {
       }
