@@ -144,17 +144,13 @@ namespace GeneXus.Programs {
     if ( AV21diferencia > Convert.ToDecimal(AV27VigenciaData) )
     {
       new prceliminardatossesion(context ).execute(  AV10CorredorId) ;
-      GXt_SdtSDTInfoWS1 = AV26SDTInfoWS;
-      new prcobtenerinfows(context ).execute(  "ws_carga_infopolizas", out  GXt_SdtSDTInfoWS1) ;
-      AV26SDTInfoWS = GXt_SdtSDTInfoWS1;
+      new prcobtenerinfows(context ).execute(  "ws_carga_infopolizas", out  AV26SDTInfoWS) ;
       AV8httpclient.Host = AV26SDTInfoWS.gxTpr_Host;
       AV8httpclient.Port = AV26SDTInfoWS.gxTpr_Port;
       AV8httpclient.Timeout = AV26SDTInfoWS.gxTpr_Timeout;
       AV8httpclient.BaseURL = AV26SDTInfoWS.gxTpr_Baseurl;
       AV8httpclient.Secure = AV26SDTInfoWS.gxTpr_Secure;
-      GXt_SdtAccessTokenSDT2 = AV9AccessTokenSDT;
-      new prcaccesstoken(context ).execute(  AV26SDTInfoWS.gxTpr_Username,  AV26SDTInfoWS.gxTpr_Password, out  GXt_SdtAccessTokenSDT2) ;
-      AV9AccessTokenSDT = GXt_SdtAccessTokenSDT2;
+      new prcaccesstoken(context ).execute(  AV26SDTInfoWS.gxTpr_Username,  AV26SDTInfoWS.gxTpr_Password, out  AV9AccessTokenSDT) ;
       new logtxt(context ).execute(  AV37Pgmname, "access_token: " + (String.IsNullOrEmpty(AV9AccessTokenSDT.gxTpr_Access_token) ? "(empty)" : "****"));
       AV39Body = StringUtil.Format( "{ \"CorredorId\" : %1 , \"token\" : \"%2\"}", StringUtil.LTrimStr( AV10CorredorId, 10, 0), AV9AccessTokenSDT.gxTpr_Access_token, "", "", "", "", "", "", "");
       AV8httpclient.AddHeader("Content-Type", "application/json");
@@ -209,10 +205,8 @@ namespace GeneXus.Programs {
     A33PCParametroTipo = "";
     A35PCParametroValor = "";
     AV26SDTInfoWS = new SdtSDTInfoWS(context);
-    GXt_SdtSDTInfoWS1 = new SdtSDTInfoWS(context);
     AV8httpclient = new GxHttpClient( context);
     AV9AccessTokenSDT = new SdtAccessTokenSDT(context);
-    GXt_SdtAccessTokenSDT2 = new SdtAccessTokenSDT(context);
     AV39Body = "";
     AV32SDTOutDetallePlanPagos = new SdtSDTOutDetallePlanPagos(context);
     AV16SDTDetallePlanPagos = new GXBaseCollection<SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem>( context, "SDTDetallePlanPagosItem", "PortalCorredores");
@@ -277,10 +271,8 @@ namespace GeneXus.Programs {
   private GxHttpClient AV8httpclient ;
   private GXBaseCollection<SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem> AV16SDTDetallePlanPagos ;
   private SdtAccessTokenSDT AV9AccessTokenSDT ;
-  private SdtAccessTokenSDT GXt_SdtAccessTokenSDT2 ;
   private SdtSDTOutDetallePlanPagos AV32SDTOutDetallePlanPagos ;
   private SdtSDTInfoWS AV26SDTInfoWS ;
-  private SdtSDTInfoWS GXt_SdtSDTInfoWS1 ;
 }
 
 public class prcobtenerinfopolizas__default : DataStoreHelperBase, IDataStoreHelper

@@ -78,19 +78,14 @@ namespace GeneXus.Programs {
 
 		private void executePrivate( )
 		{
-			GXt_objcol_SdtSDTTipoCambio_SDTTipoCambioItem1 = AV16SDTTipoCambio;
-			new prcobtenervalorestipocambio(context ).execute( out  GXt_objcol_SdtSDTTipoCambio_SDTTipoCambioItem1) ;
-			AV16SDTTipoCambio = GXt_objcol_SdtSDTTipoCambio_SDTTipoCambioItem1;
+			new prcobtenervalorestipocambio(context ).execute( out  AV16SDTTipoCambio) ;
 			AV22GXV1 = 1;
 			while ( AV22GXV1 <= AV8SDTDetallePlanPagos.Count )
 			{
 				AV9SDTDetallePlanPagosItem = AV8SDTDetallePlanPagos.Item(AV22GXV1);
-				GXt_dtime2 = DateTimeUtil.ResetTime( AV14Date ) ;
 				new prcgetfechahora(context ).execute( out  GXt_dtime2) ;
 				AV14Date = DateTimeUtil.ResetTime( GXt_dtime2 ) ;
-				GXt_dtime2 = AV15DateTime ;
-				new prcgetfechahora(context ).execute( out  GXt_dtime2) ;
-				AV15DateTime = GXt_dtime2 ;
+				new prcgetfechahora(context ).execute( out  AV15DateTime) ;
 				A4CorredorId = AV10CorredorId;
 				n4CorredorId = false;
 				A5SesionId = AV11WebSession.Id;
@@ -236,7 +231,6 @@ namespace GeneXus.Programs {
 		public override void initialize( )
 		{
 			AV16SDTTipoCambio = new GXBaseCollection<SdtSDTTipoCambio_SDTTipoCambioItem>( context, "SDTTipoCambioItem", "PortalCorredores");
-			GXt_objcol_SdtSDTTipoCambio_SDTTipoCambioItem1 = new GXBaseCollection<SdtSDTTipoCambio_SDTTipoCambioItem>( context, "SDTTipoCambioItem", "PortalCorredores");
 			AV9SDTDetallePlanPagosItem = new SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem(context);
 			AV14Date = DateTime.MinValue;
 			AV15DateTime = DateTime.MinValue;
@@ -375,7 +369,6 @@ namespace GeneXus.Programs {
 		private IGxSession AV11WebSession ;
 		private GXBaseCollection<SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem> AV8SDTDetallePlanPagos ;
 		private GXBaseCollection<SdtSDTTipoCambio_SDTTipoCambioItem> AV16SDTTipoCambio ;
-		private GXBaseCollection<SdtSDTTipoCambio_SDTTipoCambioItem> GXt_objcol_SdtSDTTipoCambio_SDTTipoCambioItem1 ;
 		private SdtSDTDetallePlanPagos_SDTDetallePlanPagosItem AV9SDTDetallePlanPagosItem ;
 		private SdtSDTTipoCambio_SDTTipoCambioItem AV17item ;
 	}

@@ -33,9 +33,7 @@ public class prcaccesstoken : GXProcedure
 
    void executePrivate( )
    {
-      GXt_SdtSDTInfoWS1 = AV11SDTInfoWS;
-      new prcobtenerinfows(context ).execute(  "ws_accesstoken", out  GXt_SdtSDTInfoWS1) ;
-      AV11SDTInfoWS = GXt_SdtSDTInfoWS1;
+      new prcobtenerinfows(context ).execute(  "ws_accesstoken", out  AV11SDTInfoWS) ;
       AV12httpclient.Host = AV11SDTInfoWS.gxTpr_Host;
       AV12httpclient.Port = AV11SDTInfoWS.gxTpr_Port;
       AV12httpclient.Timeout = AV11SDTInfoWS.gxTpr_Timeout;
@@ -62,7 +60,6 @@ public class prcaccesstoken : GXProcedure
    public override void initialize( )
    {
       AV11SDTInfoWS = new SdtSDTInfoWS(context);
-      GXt_SdtSDTInfoWS1 = new SdtSDTInfoWS(context);
       AV12httpclient = new GxHttpClient( context);
       AV13Body = "";
       context.Gx_err = 0;
@@ -74,7 +71,6 @@ public class prcaccesstoken : GXProcedure
    private GxHttpClient AV12httpclient ;
    private SdtAccessTokenSDT AV10AccessTokenSDT ;
    private SdtSDTInfoWS AV11SDTInfoWS ;
-   private SdtSDTInfoWS GXt_SdtSDTInfoWS1 ;
 }
 
 }
