@@ -220,7 +220,6 @@ namespace GeneXus.Programs {
             }
             }
          );
-     AV37Pgmname = "prcObtenerInfoPolizas";
     /* GeneXus formulas. */
     AV37Pgmname = "prcObtenerInfoPolizas";
     context.Gx_err = 0;
