@@ -182,7 +182,6 @@ namespace GeneXus.Programs {
   public override void initialize( )
   {
     AV20ConsultaFechaHora = DateTime.MinValue;
-    scmdbuf = "";
     P00192_A4CorredorId = new long[1] ;
     P00192_n4CorredorId = new bool[] {false} ;
     P00192_A21TipoPresentacion = new string[] {""} ;
@@ -232,7 +231,6 @@ namespace GeneXus.Programs {
   private long A23PCPlanPagoID ;
   private long A32PCParametroID ;
   private decimal AV21diferencia ;
-  private String scmdbuf ;
   private String AV37Pgmname ;
   private String AV39Body ;
   private DateTime AV20ConsultaFechaHora ;

@@ -284,7 +284,6 @@ namespace GeneXus.Programs {
 		private short A10PlanPagoCuotas ;
 		private short A78PlanPagoCantidadCuotas ;
 		private int AV22GXV1 ;
-		private int GX_INS3 ;
 		private int AV23GXV2 ;
 		private long AV10CorredorId ;
 		private long A4CorredorId ;

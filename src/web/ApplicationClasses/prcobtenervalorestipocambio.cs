@@ -113,7 +113,6 @@ public class prcobtenervalorestipocambio : GXProcedure
 
    public override void initialize( )
    {
-      scmdbuf = "";
       P00472_A214TipoCambioDiario_MonedaCodigo = new string[] {""} ;
       P00472_A215TipoCambioDiario_TipoCambioDiarioFecha = new DateTime[] {DateTime.MinValue} ;
       P00472_A273TipoCambioDiario_TipoCambioDiarioValor = new decimal[1] ;
@@ -130,7 +129,6 @@ public class prcobtenervalorestipocambio : GXProcedure
       context.Gx_err = 0;
    }
 
-   private string scmdbuf ;
    private DateTime A215TipoCambioDiario_TipoCambioDiarioFecha ;
    private decimal A273TipoCambioDiario_TipoCambioDiarioValor ;
    private string A214TipoCambioDiario_MonedaCodigo ;
